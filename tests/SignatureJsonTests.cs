@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Brimerel.Adapt.Health.Contracts.SerializationHelper;
 using Brimerel.Adapt.Health.Contracts.Signature;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -25,6 +26,8 @@ namespace Brimerel.Adapt.Health.Contracts.Tests
             Assert.Equal("complex", (string)json["facet"][6]["settings"]["dataType"]);
             Assert.Null(json["label"]);
             Assert.Null(evt["specification"]);
+            // An Action that was never set is left out, not written as 0.
+            Assert.Null(JObject.Parse(_jsonHelper.SearializeJson(new StateChangeSignatureItem()))["action"]);
         }
 
         [Fact]
@@ -52,6 +55,10 @@ namespace Brimerel.Adapt.Health.Contracts.Tests
             Assert.Equal(SignatureEnum.Level.AdaptT_Error, ((EventSignatureItem)packet.Facet[0]).Level);
             // Every value read back is written again as it was (times as the same instants).
             Assert.True(JToken.DeepEquals(JObject.Parse(json), JObject.Parse(_jsonHelper.SearializeJson(packet))));
+
+            // An item written with Json.NET's default settings still carries "@type" and "dataType" as text.
+            var plain = JsonConvert.SerializeObject(new ObservationSignatureItem { Result = new ObservationResult { Data = new SignatureData_ScalarValue() } });
+            Assert.IsType<SignatureData_ScalarValue>(((ObservationSignatureItem)_jsonHelper.Deserialize<SignatureItemBase>(plain)).Result.Data);
         }
 
         [Fact]

@@ -29,6 +29,10 @@ namespace Brimerel.Adapt.Health.Contracts.Tests
             Assert.False(_jsonHelper.ValidateJsonString(json.Replace("adapt:Activity", "adapt:Bogus"), out errors));
             Assert.Equal(8, errors.Count(line => line.Contains("schemaId: adapt:Bogus; path: facet[7];")));
 
+            // An item without "@type" reports every branch too.
+            Assert.False(_jsonHelper.ValidateJsonString(@"{""facet"":[{""@id"":""x""}]}", out errors));
+            Assert.Equal(8, errors.Count(line => line.Contains("path: facet[0].@type; PropertyRequired")));
+
             // A data value without its "dataType" fails.
             Assert.False(_jsonHelper.ValidateJsonString(json.Replace(@"""dataType"":""map"",", ""), out errors));
             Assert.Contains(errors, line => line.Contains("path: facet[5].settings.dataType; PropertyRequired"));

@@ -120,9 +120,10 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
                     case ErrorType.OneOf:
                         {
                             // For oneOf the item's own "@type" says which branch applies; a path
-                            // that does not resolve gives null, and that error is then left out of
-                            // the output.
+                            // that does not resolve, or an item without "@type", gives null, and then
+                            // every branch is reported.
                             var dataType = ((dynamic)jObject.GetValueEx(error.Path))?[datatypeLiteral];
+                            IEnumerable<ValidationError> childErrors = error.ChildErrors;
 
                             if (dataType != null)
                             {
@@ -133,32 +134,32 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
 
                                 // Matches ids such as "#/properties/adapt:Event...",
                                 // "#adapt:Event" or "#event" exactly.
-                                var currentSchemaTypeRef = $"^#/properties/{currentSchemaType}|^#{currentSchemaType}$|^#{lclSchemaType}$";
+                                var currentSchemaTypeRef = $"^#/properties/{Regex.Escape(currentSchemaType)}|^#{Regex.Escape(currentSchemaType)}$|^#{Regex.Escape(lclSchemaType)}$";
 
                                 // get the child errors pertaining to the type defined in the json
-                                var childErrors = error.ChildErrors.Where(
+                                childErrors = error.ChildErrors.Where(
                                     ce =>
                                     Regex.IsMatch(
                                                   ce.SchemaId.OriginalString,
                                                   currentSchemaTypeRef));
+                            }
 
-                                // If no branch id matches the declared type, all branch errors are
-                                // reported so nothing is lost.
-                                if (childErrors.Count() == 0)
-                                    childErrors = error.ChildErrors;
-                                foreach (var childError in childErrors)
-                                {
-                                    var childValidationError = string.Format(
-                                        "line #: {0}; schemaId: {1}; path: {2}; {3}",
-                                        childError.LineNumber,
-                                        (object)dataType,
-                                        childError.Path,
-                                        childError.Message);
+                            // If no branch id matches the declared type, all branch errors are
+                            // reported so nothing is lost.
+                            if (childErrors.Count() == 0)
+                                childErrors = error.ChildErrors;
+                            foreach (var childError in childErrors)
+                            {
+                                var childValidationError = string.Format(
+                                    "line #: {0}; schemaId: {1}; path: {2}; {3}",
+                                    childError.LineNumber,
+                                    (object)dataType ?? childError.SchemaId.OriginalString.Replace("#", string.Empty),
+                                    childError.Path,
+                                    childError.Message);
 
-                                    validationErrors.Add(childValidationError);
+                                validationErrors.Add(childValidationError);
 
-                                    validationErrors.AddRange(jObject.FormatErrors(childError.ChildErrors));
-                                }
+                                validationErrors.AddRange(jObject.FormatErrors(childError.ChildErrors));
                             }
                         }
 

@@ -100,7 +100,7 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
             // A missing file raises ArgumentNullException, not FileNotFoundException; callers
             // catching by type should expect this.
             if (!File.Exists(schemaPath))
-                throw (new ArgumentNullException($"File directory path or file does not exists:'{schemaPath}'"));
+                throw (new ArgumentNullException(nameof(schemaPath), $"File directory path or file does not exists:'{schemaPath}'"));
             JSchema schema = null;
             // The schema file is read on every call and not cached, unlike the embedded schema.
             using (var file = File.OpenText(schemaPath))

@@ -17,6 +17,7 @@ namespace Brimerel.Adapt.Health.Contracts.Signature
         /// class fixes the value.
         /// </summary>
         [JsonProperty("dataType", NullValueHandling = NullValueHandling.Ignore)]
+        [JsonConverter(typeof(StringEnumConverter))]
         public abstract SignatureEnum.DiscriminatorDataType DataType { get; }
     }
 }

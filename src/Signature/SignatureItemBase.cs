@@ -11,6 +11,7 @@ namespace Brimerel.Adapt.Health.Contracts.Signature
     public abstract class SignatureItemBase
     {
         [JsonProperty("@type", Required = Required.Always)]
+        [JsonConverter(typeof(StringEnumConverter))]
         public abstract DiscriminatorType Type { get; }
 
 
@@ -33,7 +34,10 @@ namespace Brimerel.Adapt.Health.Contracts.Signature
         [JsonProperty("specification")]
         public string Specification { get; set; }
 
-        [JsonProperty("action", NullValueHandling = NullValueHandling.Ignore)]
+        /// <summary>
+        /// Left out when unset, since 0 is no Actionability member.
+        /// </summary>
+        [JsonProperty("action", NullValueHandling = NullValueHandling.Ignore, DefaultValueHandling = DefaultValueHandling.Ignore)]
         public SignatureEnum.Actionability Action { get; set; }
 
         /// <summary>

@@ -127,14 +127,14 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
 
                             if (dataType != null)
                             {
-                                string currentSchemaType = dataType.ToString();
+                                string currentSchemaType = Regex.Escape(dataType.ToString());
                                 // For example "adapt:StateChange" becomes "statechange", to match
                                 // schema ids written in lower case.
-                                string lclSchemaType = dataType.ToString().Replace("adapt:", "").ToLower();
+                                string lclSchemaType = Regex.Escape(dataType.ToString().Replace("adapt:", "").ToLower());
 
                                 // Matches ids such as "#/properties/adapt:Event...",
                                 // "#adapt:Event" or "#event" exactly.
-                                var currentSchemaTypeRef = $"^#/properties/{Regex.Escape(currentSchemaType)}|^#{Regex.Escape(currentSchemaType)}$|^#{Regex.Escape(lclSchemaType)}$";
+                                var currentSchemaTypeRef = $"^#/properties/{currentSchemaType}|^#{currentSchemaType}$|^#{lclSchemaType}$";
 
                                 // get the child errors pertaining to the type defined in the json
                                 childErrors = error.ChildErrors.Where(

@@ -64,8 +64,8 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
             bool valid = false;
             // On success errors is an empty list, never null, so callers can iterate it straight
             // away.
-            if (!jObject.IsValid(schema, out IList<ValidationError> validationerrors))
-                errors = jObject.FormatErrors(validationerrors);
+            if (!jObject.IsValid(schema, out IList<ValidationError> validationErrors))
+                errors = jObject.FormatErrors(validationErrors);
             else
             {
                 errors = new List<string>();
@@ -130,11 +130,11 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
                                 string currentSchemaType = Regex.Escape(dataType.ToString());
                                 // For example "adapt:StateChange" becomes "statechange", to match
                                 // schema ids written in lower case.
-                                string lclSchemaType = Regex.Escape(dataType.ToString().Replace("adapt:", "").ToLower());
+                                string lowerCaseSchemaType = Regex.Escape(dataType.ToString().Replace("adapt:", "").ToLower());
 
                                 // Matches ids such as "#/properties/adapt:Event...",
                                 // "#adapt:Event" or "#event" exactly.
-                                var currentSchemaTypeRef = $"^#/properties/{currentSchemaType}|^#{currentSchemaType}$|^#{lclSchemaType}$";
+                                var currentSchemaTypeRef = $"^#/properties/{currentSchemaType}|^#{currentSchemaType}$|^#{lowerCaseSchemaType}$";
 
                                 // get the child errors pertaining to the type defined in the json
                                 childErrors = error.ChildErrors.Where(
@@ -201,9 +201,9 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
             if (Regex.Match(path, pattern, RegexOptions.IgnoreCase).Success)
             {
                 var arrayProperty = path.Substring(0, path.IndexOf('['));
-                int startIndex1 = path.IndexOf('[') + 1;
-                int endIndex1 = path.IndexOf(']');
-                int arrayIndex = int.Parse(path.Substring(startIndex1, endIndex1 - startIndex1));
+                int startIndex = path.IndexOf('[') + 1;
+                int endIndex = path.IndexOf(']');
+                int arrayIndex = int.Parse(path.Substring(startIndex, endIndex - startIndex));
                 // A missing property gives null, but an index past the end of an existing array
                 // throws.
                 value = jObject?[arrayProperty]?[arrayIndex];

@@ -16,7 +16,7 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
     /// </summary>
     public class JsonHelper
     {
-        private readonly JsonSerializerSettings _jsonDeSerializerSettings;
+        private readonly JsonSerializerSettings _jsonDeserializerSettings;
 
         private JSchema _signatureSchema;
 
@@ -24,7 +24,7 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
         {
             // Deserialization uses both type-picking converters and camel-case names;
             // serialization below uses its own settings, so the two are not symmetric.
-            _jsonDeSerializerSettings = new JsonSerializerSettings
+            _jsonDeserializerSettings = new JsonSerializerSettings
             {
                 Converters = { SignatureJsonConverter.Singleton , SignatureDataConverter.Singleton },
                 PreserveReferencesHandling = PreserveReferencesHandling.None,
@@ -34,20 +34,20 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
 
         public T Deserialize<T>(string jsonString)
         {
-            return JsonConvert.DeserializeObject<T>(jsonString, _jsonDeSerializerSettings);
+            return JsonConvert.DeserializeObject<T>(jsonString, _jsonDeserializerSettings);
         }
 
         public string SearializeJson<T>(T obj, Formatting jsonFormating = Formatting.None)
         {
             // Nulls are dropped and enums are written by name; no converters for report items are
             // used here, since both converters refuse to write.
-            JsonSerializerSettings jsonserializersetting = new JsonSerializerSettings()
+            JsonSerializerSettings jsonSerializerSettings = new JsonSerializerSettings()
             {
                 TypeNameHandling = TypeNameHandling.None,
                 NullValueHandling = NullValueHandling.Ignore,
                 Converters = new List<JsonConverter> { new StringEnumConverter() }
             };
-            return JsonConvert.SerializeObject(obj, jsonFormating, jsonserializersetting);
+            return JsonConvert.SerializeObject(obj, jsonFormating, jsonSerializerSettings);
         }
 
         /// <summary>

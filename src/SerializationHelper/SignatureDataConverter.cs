@@ -33,10 +33,10 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
             // A missing "dataType" raises ArgumentNullException, and the message does not name the
             // property.
             if (jType == null) throw (new ArgumentNullException("Type property doesn't exist or Unknown"));
-            string idataType = jType.Value.ToString();
+            string dataType = jType.Value.ToString();
             // Capitalises the first letter, so "scalar" maps to SignatureData_ScalarValue; an
             // empty dataType throws on the index.
-            var actualSignatureData_NetType = char.ToUpper(idataType[0]) + idataType.Substring(1);
+            var actualSignatureData_NetType = char.ToUpper(dataType[0]) + dataType.Substring(1);
             // Type.GetType with a name that has no assembly part searches only the calling
             // assembly and mscorlib; an unknown name gives null, and then CreateInstance throws.
             var target = Activator.CreateInstance(Type.GetType(typeof(SignatureData_ValueBase).Namespace + ".SignatureData_" + actualSignatureData_NetType + "Value")) as SignatureData_ValueBase;

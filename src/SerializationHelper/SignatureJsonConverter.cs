@@ -27,12 +27,12 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
 
             JProperty jType = jObject.Property("@type");
             if (jType == null) throw (new ArgumentNullException("Type property doesn't exist or Unknown"));
-            string abc = jType.Value.ToString();
+            string itemType = jType.Value.ToString();
             // For example "adapt:Event" maps to the type EventSignatureItem in the
             // SignatureItemBase namespace; an unknown marker gives a null type and CreateInstance
             // throws.
             var target = Activator.CreateInstance(Type.GetType($"{typeof(SignatureItemBase).Namespace}." +
-                                                                $"{abc.Replace("adapt:", "")}SignatureItem")) as SignatureItemBase;
+                                                                $"{itemType.Replace("adapt:", "")}SignatureItem")) as SignatureItemBase;
             JsonReader jObjectReader = jObject.CreateReader();
             serializer.Populate(jObjectReader, target);
 

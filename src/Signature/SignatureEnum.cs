@@ -2,7 +2,6 @@ namespace Brimerel.Adapt.Health.Contracts.Signature
 {
   using System;
   using System.Runtime.Serialization;
-  using System.Runtime.Serialization.Json;
 
 
   public static class SignatureEnum {

@@ -1,6 +1,5 @@
 namespace Brimerel.Adapt.Health.Contracts.UdaMessages
 {
-    using System.Net.NetworkInformation;
     using System.Collections.Generic;
     using Newtonsoft.Json;
 

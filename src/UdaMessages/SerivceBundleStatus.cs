@@ -1,6 +1,5 @@
 namespace Brimerel.Adapt.Health.Contracts.UdaMessages
 {
-  using System.Runtime.Serialization.Json;
 
 
   /// <summary>

@@ -53,7 +53,7 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
         }
 
         /// <summary>
-        /// Json Schmea validation
+        /// Json Schema validation
         /// </summary>
         /// <param name="jObject"></param>
         /// <param name="schema"></param>
@@ -186,7 +186,7 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
         }
 
         /// <summary>
-        /// Validation error log.
+        /// Returns the value at a property name or a "name[index]" path.
         /// </summary>
         /// <param name="jObject"></param>
         /// <param name="path"></param>

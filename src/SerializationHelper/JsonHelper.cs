@@ -88,7 +88,7 @@ namespace Brimerel.Adapt.Health.Contracts.SerializationHelper
         }
 
         /// <summary>
-        /// Validate signature as per the schmea path provided
+        /// Validate signature as per the schema path provided
         /// </summary>
         /// <param name="schemaPath"></param>
         /// <param name="jsonString"></param>

@@ -31,8 +31,8 @@ namespace Brimerel.Adapt.Health.Contracts.Signature
         public string Specification { get; set; }
 
         /// <summary>
-        /// A non-nullable enum is never null, so NullValueHandling.Ignore never drops it; the first
-        /// member is written when State is unset.
+        /// A non-nullable enum is never null, so NullValueHandling.Ignore never drops it; 0, which
+        /// is no DeclarationState member, is written when State is unset.
         /// </summary>
         [JsonProperty("state", NullValueHandling = NullValueHandling.Ignore)]
         public SignatureEnum.DeclarationState State { get; set; }
